@@ -1605,7 +1605,7 @@ namespace PictureAssembler
 			{
 				// A part that already has hit areas asks before it is overwritten. No skips that
 				// part, and Cancel stops the remaining parts as well.
-				if (p.HitRects != null && p.HitRects.Count > 0)
+				if (p.HitAreas != null && p.HitAreas.Count > 0)
 				{
 					switch (MessageBox.Show(string.Format("パーツ {0} の当たり判定を上書きしますか？", p.ReferenceNode.FullPath), Application.ProductName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1))
 					{

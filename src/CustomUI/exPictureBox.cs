@@ -1,0 +1,30 @@
+using System;
+using System.Windows.Forms;
+
+namespace PictureAssembler.CustomUI
+{
+	/// <summary>
+	/// フォーカスを受け取り、矢印キーを PreviewKeyDown に渡す PictureBox。
+	/// </summary>
+	public class exPictureBox : PictureBox
+	{
+		public exPictureBox()
+		{
+			SetStyle(ControlStyles.Selectable, true);
+		}
+
+		protected override void OnPreviewKeyDown(PreviewKeyDownEventArgs e)
+		{
+			switch (e.KeyCode)
+			{
+				case Keys.Left:
+				case Keys.Right:
+				case Keys.Up:
+				case Keys.Down:
+					e.IsInputKey = true;
+					break;
+			}
+			base.OnPreviewKeyDown(e);
+		}
+	}
+}

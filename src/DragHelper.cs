@@ -1,0 +1,32 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace PictureAssembler
+{
+	/// <summary>
+	/// ツリーのノードをドラッグする間のドラッグイメージを表示する Win32 API。
+	/// </summary>
+	public static class DragHelper
+	{
+		[DllImport("comctl32.dll")]
+		public static extern bool ImageList_BeginDrag(IntPtr himlTrack, int iTrack, int dxHotspot, int dyHotspot);
+
+		[DllImport("comctl32.dll")]
+		public static extern bool ImageList_DragEnter(IntPtr hwndLock, int x, int y);
+
+		[DllImport("comctl32.dll")]
+		public static extern bool ImageList_DragMove(int x, int y);
+
+		[DllImport("comctl32.dll")]
+		public static extern bool ImageList_DragLeave(IntPtr hwndLock);
+
+		[DllImport("comctl32.dll")]
+		public static extern bool ImageList_DragShowNolock(bool fShow);
+
+		[DllImport("comctl32.dll")]
+		public static extern void ImageList_EndDrag();
+
+		[DllImport("user32.dll")]
+		public static extern IntPtr GetDesktopWindow();
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Windows.Forms;
+
+namespace PictureAssembler
+{
+	public partial class FormExportSettings : Form
+	{
+		public FormExportSettings(string baseGraphicName, string gfxPath)
+		{
+			InitializeComponent();
+			tbBaseGraphicName.Text = baseGraphicName;
+			tbGfxPath.Text = gfxPath;
+		}
+
+		public string BaseGraphicName
+		{
+			get { return tbBaseGraphicName.Text; }
+		}
+
+		/// <summary>
+		/// loadGraphic で PNG のファイル名の前に付けるパス。
+		/// </summary>
+		public string GfxPath
+		{
+			get { return tbGfxPath.Text; }
+		}
+
+		public bool LuaExportEnabled
+		{
+			get { return cbLuaExportEnabled.Checked; }
+		}
+	}
+}

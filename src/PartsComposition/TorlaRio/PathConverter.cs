@@ -1,0 +1,37 @@
+using System;
+using System.Drawing;
+using System.IO;
+
+namespace TorlaRio
+{
+	public static class PathConverter
+	{
+		/// <summary>
+		/// basePath のフォルダから見た path の相対パスを返す。ルートが異なるときは path をそのまま返す。
+		/// </summary>
+		public static string AbsolutePathToRelativePath(string path, string basePath)
+		{
+			string[] target = Path.GetFullPath(path).Split(Path.DirectorySeparatorChar);
+			string[] from = Path.GetFullPath(basePath).TrimEnd(Path.DirectorySeparatorChar).Split(Path.DirectorySeparatorChar);
+			int common = 0;
+			while (common < target.Length - 1 && common < from.Length && string.Equals(target[common], from[common], StringComparison.OrdinalIgnoreCase))
+				common++;
+			if (common == 0) return path;
+			string[] parts = new string[from.Length - common + target.Length - common];
+			for (int i = 0; i < from.Length - common; i++)
+				parts[i] = "..";
+			Array.Copy(target, common, parts, from.Length - common, target.Length - common);
+			return string.Join(Path.DirectorySeparatorChar.ToString(), parts);
+		}
+
+		/// <summary>
+		/// 2点間の距離（ピクセル）。
+		/// </summary>
+		public static double DistanceFrom(this Point p, Point other)
+		{
+			int dx = p.X - other.X;
+			int dy = p.Y - other.Y;
+			return Math.Sqrt(dx * dx + dy * dy);
+		}
+	}
+}
