@@ -107,7 +107,6 @@ namespace PartsComposition
 		public Point ZoomCenter { get; set; }
 		public Point RotateCenter { get; set; }
 		public List<HitRect> HitAreas { get; set; }
-		[Browsable(false)]
 		public bool IsNullPicture
 		{
 			get { return string.IsNullOrEmpty(FileName); }

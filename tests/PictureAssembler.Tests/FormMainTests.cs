@@ -135,6 +135,18 @@ namespace PictureAssembler.Tests
 		}
 
 		[Test]
+		public void PictureToolPlacesTheChosenPictureWhereClicked()
+		{
+			Click("tsbToolPlacePicture");
+			Get<OpenFileDialog>(form, "ofdPicturePlace").FileName = Picture("a", 8, 8, Color.Red);
+			Answer(Reply(DialogResult.OK));
+			ClickAt(20, 30);
+			Assert.AreEqual(new Point(20, 30), Part("a").Location);
+			Assert.AreEqual("G.a", Part("a").ReferenceNode.Tag);
+			Assert.AreEqual(Dir, Settings["ImportDialogDirectory"]);
+		}
+
+		[Test]
 		public void CutRectangleToolMakesAPartOfTheDraggedRectangle()
 		{
 			Drop(0, 0, Picture("a", 32, 32, Color.Red));
@@ -366,6 +378,8 @@ namespace PictureAssembler.Tests
 			Click("tsmLockSelected");
 			Assert.IsTrue(Part("a").Locked);
 			Assert.AreEqual(3, Part("a").ReferenceNode.ImageIndex);
+			Assert.AreEqual(4, Get<ImageList>(form, "imageListTreeView").Images.Count);
+			Assert.AreEqual(2, Get<ImageList>(form, "imageList1").Images.Count);
 			AssertSelected();
 			ClickAt(1, 1);
 			AssertSelected();
