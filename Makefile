@@ -18,7 +18,7 @@ $(BIN)/libcomctl32.so: stubs/win32/comctl32.c
 
 # The last line sums TestResult.xml up as "nunit: N passed, N failed".
 test: build
-	cd $(TESTBIN) && HOME=$$(mktemp -d) xvfb-run -a nunit-console -nologo PictureAssembler.Tests.dll; rc=$$?; \
+	cd $(TESTBIN) && HOME=$$(mktemp -d) timeout 900 xvfb-run -a nunit-console -nologo PictureAssembler.Tests.dll; rc=$$?; \
 	grep -o '<test-results[^>]*' TestResult.xml | sed -E 's/.* total="([0-9]+)" errors="([0-9]+)" failures="([0-9]+)".*/\1 \2 \3/' | \
 	awk '{ print "nunit: " $$1 - $$2 - $$3 " passed, " $$2 + $$3 " failed" }'; exit $$rc
 

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace PictureAssembler
 {
 	/// <summary>
-	/// ツリーのノードをドラッグする間のドラッグイメージを表示する Win32 API。
+	/// Win32 calls that show the drag image while a tree node is dragged.
 	/// </summary>
 	public static class DragHelper
 	{

@@ -18,7 +18,7 @@ namespace PictureAssembler
 		}
 
 		/// <summary>
-		/// loadGraphic で PNG のファイル名の前に付けるパス。
+		/// Path put before the PNG's file name in loadGraphic.
 		/// </summary>
 		public string GfxPath
 		{

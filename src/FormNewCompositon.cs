@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace PictureAssembler
 {
 	/// <summary>
-	/// シートの幅と高さを入力する。change が true ならサイズ変更、false なら新規作成。
+	/// Asks for the sheet's width and height: a change of its size when change is true, else a new sheet.
 	/// </summary>
 	public partial class FormNewCompositon : Form
 	{

@@ -6,7 +6,7 @@ namespace PictureAssembler
 	static class Program
 	{
 		/// <summary>
-		/// アプリケーションのメイン エントリ ポイント。引数に .apc ファイルが渡されればそれを開く。
+		/// The main entry point. A .apc file given as argument is opened.
 		/// </summary>
 		[STAThread]
 		static void Main(string[] args)

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace PictureAssembler.CustomUI
 {
 	/// <summary>
-	/// AutoScrollControlIntoView が false の間、子コントロールにフォーカスが移ってもスクロールしない Panel。
+	/// A Panel that, while AutoScrollControlIntoView is false, does not scroll when a child control takes the focus.
 	/// </summary>
 	public class NoAutoScrollPanel : Panel
 	{

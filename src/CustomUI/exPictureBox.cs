@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace PictureAssembler.CustomUI
 {
 	/// <summary>
-	/// フォーカスを受け取り、矢印キーを PreviewKeyDown に渡す PictureBox。
+	/// A PictureBox that takes the focus and hands arrow keys to PreviewKeyDown.
 	/// </summary>
 	public class exPictureBox : PictureBox
 	{

@@ -10,7 +10,7 @@ using TorlaRio;
 namespace PartsComposition
 {
 	/// <summary>
-	/// 1枚のシートと、その上に置かれたパーツ。
+	/// One sheet and the parts laid out on it.
 	/// </summary>
 	public class Composition
 	{
@@ -34,7 +34,7 @@ namespace PartsComposition
 		}
 		public bool Modified { get; set; }
 		/// <summary>
-		/// FileName のフォルダ。ファイル名がまだなければカレントディレクトリ。
+		/// The folder of FileName, or the current directory while there is no file name.
 		/// </summary>
 		public string BasePath
 		{
@@ -42,7 +42,7 @@ namespace PartsComposition
 		}
 		public Size Size { get; set; }
 		/// <summary>
-		/// Key で引けるパーツ。描画と選択はこの順で重なる（後のものが上）。
+		/// Parts by Key. They are drawn and picked in this order, later ones on top.
 		/// </summary>
 		public Dictionary<string, Parts> PartsList { get; set; }
 		public string BaseGraphicName { get; set; }
@@ -51,7 +51,7 @@ namespace PartsComposition
 		public TreeNodeData Tree { get; set; }
 
 		/// <summary>
-		/// editor が true ならキャンバス用（非表示のパーツを除き、切り出し矩形を枠で示す）、false なら書き出し用。
+		/// With editor true it draws the canvas (hidden parts left out, cut rectangles outlined); with false, the exported sheet.
 		/// </summary>
 		public void DrawTo(Graphics g, bool editor)
 		{
@@ -68,7 +68,7 @@ namespace PartsComposition
 		}
 
 		/// <summary>
-		/// パーツの画像を Size で切り取って location に描く。
+		/// Draws the part's picture, cut to its Size, at location.
 		/// </summary>
 		internal static void DrawPicture(Graphics g, Parts p, Point location)
 		{
@@ -83,7 +83,7 @@ namespace PartsComposition
 		}
 
 		/// <summary>
-		/// 点の下にある、表示されていてロックされていない一番上のパーツ。なければ null。
+		/// The topmost visible, unlocked part under the point, or null.
 		/// </summary>
 		public Parts Pick(Point p)
 		{
@@ -91,7 +91,7 @@ namespace PartsComposition
 		}
 
 		/// <summary>
-		/// 矩形の内側にある、表示されていてロックされていないパーツ。
+		/// The visible, unlocked parts that lie wholly inside the rectangle.
 		/// </summary>
 		public List<Parts> PickRegion(Rectangle r)
 		{
@@ -99,7 +99,7 @@ namespace PartsComposition
 		}
 
 		/// <summary>
-		/// 切り出し矩形に、その範囲で他のパーツが見せている画像を持たせる。画像ファイルを持つパーツはそのまま。
+		/// Gives a cut rectangle the picture that the other parts show inside it. A part with a picture file keeps its own.
 		/// </summary>
 		public void SnapshotParts(Parts p)
 		{
@@ -120,7 +120,7 @@ namespace PartsComposition
 		}
 
 		/// <summary>
-		/// XML で保存する。画像のファイル名は保存先のフォルダからの相対パスにする。
+		/// Saves as XML. Picture file names are made relative to the new file's folder.
 		/// </summary>
 		public void Save(string file)
 		{
@@ -141,8 +141,8 @@ namespace PartsComposition
 		}
 
 		/// <summary>
-		/// 読み込んだ内容からコンポジションを作る。setCurrentDirectory が true なら、相対パスの画像が見つかるよう
-		/// カレントディレクトリを BasePath にする。
+		/// Makes the composition that was read. With setCurrentDirectory true, the current directory becomes its
+		/// BasePath, so that relative picture names are found.
 		/// </summary>
 		public static Composition FromCompositionExport(CompositionExport ce, bool setCurrentDirectory)
 		{

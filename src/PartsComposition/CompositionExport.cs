@@ -7,7 +7,7 @@ using System.Xml.Serialization;
 namespace PartsComposition
 {
 	/// <summary>
-	/// .apc ファイルに保存される XML の形。
+	/// The XML form saved in a .apc file.
 	/// </summary>
 	public class CompositionExport
 	{
@@ -18,7 +18,7 @@ namespace PartsComposition
 		public TreeNodeData Tree { get; set; }
 		public List<Parts> Parts { get; set; }
 		/// <summary>
-		/// 読み込んだファイル名。保存はされない。
+		/// The file it was read from. Not saved.
 		/// </summary>
 		[XmlIgnore]
 		public string FileName { get; set; }

@@ -3,7 +3,7 @@ using System;
 namespace PartsComposition
 {
 	/// <summary>
-	/// 当たり判定の矩形。座標はパーツの左上からの相対位置。
+	/// A hit rectangle, relative to the part's top left.
 	/// </summary>
 	public class HitRect
 	{
@@ -12,7 +12,7 @@ namespace PartsComposition
 		public int Width { get; set; }
 		public int Height { get; set; }
 		/// <summary>
-		/// 0xFFFFFFFF はフラグなしを表し、addGraphicHit に渡されない。
+		/// 0xFFFFFFFF means no flags, and is left out of addGraphicHit.
 		/// </summary>
 		public uint Flags { get; set; }
 

@@ -5,13 +5,13 @@ using System.Text;
 namespace PartsComposition
 {
 	/// <summary>
-	/// 入れ子になった Lua のテーブルを組み立てるスクリプトを書く。
+	/// Writes a Lua script that builds nested tables.
 	/// </summary>
 	public class LuaExporter
 	{
 		StringBuilder _script = new StringBuilder();
 		/// <summary>
-		/// 開いているテーブルのパス。一番上が現在のテーブル。
+		/// Paths of the open tables; the top one is the current table.
 		/// </summary>
 		Stack<string> _tables = new Stack<string>();
 
@@ -21,7 +21,7 @@ namespace PartsComposition
 		}
 
 		/// <summary>
-		/// 現在のテーブルの下に、まだなければテーブルを作り、現在のテーブルにする。最初の呼び出しはグローバルのルート。
+		/// Opens a table under the current one, made only where it is not there yet, and makes it current. The first call opens the root, a global.
 		/// </summary>
 		public void NewTableIfBlank(string name)
 		{
@@ -31,7 +31,7 @@ namespace PartsComposition
 		}
 
 		/// <summary>
-		/// 現在のテーブルにエントリを書き、そのパスを返す。isLocal が true なら local 変数にして名前を返す。
+		/// Writes an entry into the current table and returns its path. With isLocal true it writes a local variable and returns its name.
 		/// </summary>
 		public string NewTableEntry(string name, string value, bool isLocal = false)
 		{
@@ -56,8 +56,8 @@ namespace PartsComposition
 		}
 
 		/// <summary>
-		/// parent に name のキーをつないだ Lua のパス。数は [n]、ドットを含む名前は ["x"]、true と false は [true] と [false]、
-		/// ほかはドットの後に続ける（parent が空ならそのまま）。
+		/// The Lua path of parent with the key name added: a number as [n], a name with a dot as ["x"], true and false as
+		/// [true] and [false], any other name after a dot (alone when parent is empty).
 		/// </summary>
 		internal static string KeyPath(string parent, string name)
 		{

@@ -6,14 +6,14 @@ using System.Linq;
 namespace PartsComposition
 {
 	/// <summary>
-	/// MaxRects 法でパーツをシートの空き領域に詰める。
+	/// Packs parts into the sheet's free space by the MaxRects method.
 	/// </summary>
 	public class MaxRectsBinPack
 	{
 		public enum FreeRectChoiceHeuristic
 		{
 			/// <summary>
-			/// 入れたあとに残る面積が最も小さい空き矩形を選ぶ。
+			/// Picks the free rectangle that leaves the least area.
 			/// </summary>
 			RectBestAreaFit,
 		}
@@ -22,7 +22,7 @@ namespace PartsComposition
 		List<KeyValuePair<Parts, Point>> _placed = new List<KeyValuePair<Parts, Point>>();
 
 		/// <summary>
-		/// allowRotations は受け取るだけで、パーツを回転させることはない。
+		/// allowRotations is taken but parts are never turned.
 		/// </summary>
 		public MaxRectsBinPack(int width, int height, bool allowRotations)
 		{
@@ -30,7 +30,7 @@ namespace PartsComposition
 		}
 
 		/// <summary>
-		/// パーツの Size が入る場所を探して予約する。入らなければ false。
+		/// Finds and reserves room for the part's Size; false where it does not fit.
 		/// </summary>
 		public bool Insert(Parts p, FreeRectChoiceHeuristic method)
 		{
@@ -58,20 +58,20 @@ namespace PartsComposition
 					next.Add(f);
 					continue;
 				}
-				// 置いた矩形の外側に残る4方向の部分を新しい空き矩形にする
+				// The parts of the free rectangle left on each side of the placed one become free rectangles.
 				if (best.Left > f.Left) next.Add(new Rectangle(f.Left, f.Top, best.Left - f.Left, f.Height));
 				if (best.Right < f.Right) next.Add(new Rectangle(best.Right, f.Top, f.Right - best.Right, f.Height));
 				if (best.Top > f.Top) next.Add(new Rectangle(f.Left, f.Top, f.Width, best.Top - f.Top));
 				if (best.Bottom < f.Bottom) next.Add(new Rectangle(f.Left, best.Bottom, f.Width, f.Bottom - best.Bottom));
 			}
-			// ほかの空き矩形に含まれるものは除く
+			// Free rectangles inside another one are dropped.
 			_freeRects = next.Where((f, i) => !next.Where((o, j) => j != i && o.Contains(f) && (o != f || j < i)).Any()).ToList();
 			_placed.Add(new KeyValuePair<Parts, Point>(p, best.Location));
 			return true;
 		}
 
 		/// <summary>
-		/// 場所の決まったパーツをその位置に動かす。
+		/// Moves every placed part to its place.
 		/// </summary>
 		public void Apply()
 		{

@@ -9,13 +9,13 @@ using System.Xml.Serialization;
 namespace PartsComposition
 {
 	/// <summary>
-	/// シート上の画像1枚、または画像ファイルを持たない切り出し矩形。
+	/// One picture on the sheet, or a cut rectangle with no picture file.
 	/// </summary>
 	public class Parts
 	{
 		Point _location;
 		/// <summary>
-		/// ドラッグ中に表示される位置。ApplyTempLocation で Location になる。
+		/// Where the part is shown during a drag. ApplyTempLocation makes it the Location.
 		/// </summary>
 		Point _tempLocation;
 		bool _selected;
@@ -27,7 +27,7 @@ namespace PartsComposition
 		}
 
 		/// <summary>
-		/// path の画像を読み込む。Key と FileName は path。
+		/// Loads the picture from path, which is its Key and FileName.
 		/// </summary>
 		public Parts(string path, Point location) : this()
 		{
@@ -39,7 +39,7 @@ namespace PartsComposition
 		}
 
 		/// <summary>
-		/// 画像ファイルを持たない切り出し矩形。Key は新しく作られる一意な文字列。
+		/// A cut rectangle with no picture file. Its Key is a new unique string.
 		/// </summary>
 		public Parts(Point location, Size size) : this()
 		{
@@ -58,7 +58,7 @@ namespace PartsComposition
 		[Browsable(false), XmlIgnore]
 		public TreeNode ReferenceNode { get; set; }
 		/// <summary>
-		/// 表示される画像。切り出し矩形では SnapshotParts が作る。
+		/// The picture shown. For a cut rectangle SnapshotParts makes it.
 		/// </summary>
 		[XmlIgnore]
 		internal Image Picture { get; set; }
@@ -95,11 +95,11 @@ namespace PartsComposition
 		}
 		public Size OriginalSize { get; set; }
 		/// <summary>
-		/// キャンバスで選択できない。
+		/// Cannot be picked on the canvas.
 		/// </summary>
 		public bool Locked { get; set; }
 		/// <summary>
-		/// 選択はできるが移動できない。
+		/// Can be selected but not moved.
 		/// </summary>
 		public bool PositionLocked { get; set; }
 		public bool Visible { get; set; }
@@ -113,7 +113,7 @@ namespace PartsComposition
 		}
 
 		/// <summary>
-		/// 表示位置の矩形。ドラッグ中は移動先を指す。
+		/// The shown rectangle; during a drag, where the part is being moved.
 		/// </summary>
 		Rectangle ShownRectangle
 		{
@@ -121,7 +121,7 @@ namespace PartsComposition
 		}
 
 		/// <summary>
-		/// ReferenceNode の親をたどった Lua のアクセスパスを LuaName とノードの Tag に設定する。
+		/// Sets LuaName, and the node's Tag, to the Lua access path through ReferenceNode's parents, with Name last.
 		/// </summary>
 		public void UpdateLuaName()
 		{
@@ -151,7 +151,7 @@ namespace PartsComposition
 		}
 
 		/// <summary>
-		/// 表示位置の矩形が bound からはみ出さないようにする。
+		/// Keeps the shown rectangle inside bound.
 		/// </summary>
 		public void AlignInBound(Rectangle bound)
 		{
@@ -160,7 +160,7 @@ namespace PartsComposition
 		}
 
 		/// <summary>
-		/// 表示位置を最も近いグリッドの点にそろえる。
+		/// Snaps the shown position to the nearest grid point.
 		/// </summary>
 		public void AlignToGrid(int w, int h)
 		{
@@ -188,7 +188,7 @@ namespace PartsComposition
 		}
 
 		/// <summary>
-		/// FileName から画像を読み直す。相対パスはカレントディレクトリから解決される。
+		/// Loads the picture again from FileName. Relative names resolve against the current directory.
 		/// </summary>
 		public void ReloadPicture()
 		{

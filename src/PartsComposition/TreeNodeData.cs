@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace PartsComposition
 {
 	/// <summary>
-	/// 保存できる形にした TreeNode とその子。
+	/// A TreeNode and its children in a form that can be saved.
 	/// </summary>
 	public class TreeNodeData
 	{

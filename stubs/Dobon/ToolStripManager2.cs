@@ -13,31 +13,16 @@ namespace Dobon
 	public static class ToolStripManager2
 	{
 		/// <summary>
-		/// 1つのツールストリップの配置。SettingsKey がフォームとツールストリップの名前。
+		/// The tool strips' places, one line a strip: form and strip name, panel name, X, Y and visibility,
+		/// separated by tabs. One setting holds them all, as Mono's settings provider ignores SettingsKey.
 		/// </summary>
 		class ToolStripSettings : ApplicationSettingsBase
 		{
-			public ToolStripSettings(string key) : base(key) { }
-
 			[UserScopedSetting, DefaultSettingValue("")]
-			public string PanelName
+			public string Layout
 			{
-				get { return (string)this["PanelName"]; }
-				set { this["PanelName"] = value; }
-			}
-
-			[UserScopedSetting, DefaultSettingValue("0, 0")]
-			public Point Location
-			{
-				get { return (Point)this["Location"]; }
-				set { this["Location"] = value; }
-			}
-
-			[UserScopedSetting, DefaultSettingValue("True")]
-			public bool Visible
-			{
-				get { return (bool)this["Visible"]; }
-				set { this["Visible"] = value; }
+				get { return (string)this["Layout"]; }
+				set { this["Layout"] = value; }
 			}
 		}
 
@@ -58,26 +43,25 @@ namespace Dobon
 
 		public static void SaveSettings(Form form)
 		{
+			ToolStripSettings s = new ToolStripSettings();
+			List<string> lines = s.Layout.Split('\n').Where(l => l != "" && !l.StartsWith(form.Name + ".")).ToList();
 			foreach (ToolStrip ts in PanelToolStrips(form))
-			{
-				ToolStripSettings s = new ToolStripSettings(form.Name + "." + ts.Name);
-				s.PanelName = ts.Parent.Name;
-				s.Location = ts.Location;
-				s.Visible = ts.Visible;
-				s.Save();
-			}
+				lines.Add(string.Join("\t", form.Name + "." + ts.Name, ts.Parent.Name, ts.Location.X, ts.Location.Y, ts.Visible));
+			s.Layout = string.Join("\n", lines);
+			s.Save();
 		}
 
 		public static void LoadSettings(Form form)
 		{
 			List<ToolStripPanel> panels = AllControls(form).OfType<ToolStripPanel>().ToList();
-			foreach (ToolStrip ts in PanelToolStrips(form))
+			List<ToolStrip> strips = PanelToolStrips(form).ToList();
+			foreach (string[] f in new ToolStripSettings().Layout.Split('\n').Select(l => l.Split('\t')).Where(f => f.Length == 5))
 			{
-				ToolStripSettings s = new ToolStripSettings(form.Name + "." + ts.Name);
-				ToolStripPanel panel = panels.FirstOrDefault(p => p.Name == s.PanelName);
-				if (panel == null) continue;
-				panel.Join(ts, s.Location);
-				ts.Visible = s.Visible;
+				ToolStrip ts = strips.FirstOrDefault(t => form.Name + "." + t.Name == f[0]);
+				ToolStripPanel panel = panels.FirstOrDefault(p => p.Name == f[1]);
+				if (ts == null || panel == null) continue;
+				panel.Join(ts, new Point(int.Parse(f[2]), int.Parse(f[3])));
+				ts.Visible = bool.Parse(f[4]);
 			}
 		}
 	}

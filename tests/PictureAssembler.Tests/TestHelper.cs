@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 
 using NUnit.Framework;
@@ -72,27 +73,56 @@ namespace PictureAssembler.Tests
 		/// <summary>
 		/// Answers the next modal windows in turn, from a timer that runs inside their message loops. Each step
 		/// may fill the window in and gives the answer: in the program's own dialogs the button with that
-		/// DialogResult is clicked, in a file dialog Save or Open, else the window's DialogResult is set.
+		/// DialogResult is clicked, in a file dialog Save or Open, else the window's DialogResult is set. A window
+		/// still open at the next tick (a file dialog not yet filled in) is answered again.
 		/// </summary>
 		protected static void Answer(params Func<Form, DialogResult>[] steps)
 		{
 			Queue<Func<Form, DialogResult>> queue = new Queue<Func<Form, DialogResult>>(steps);
-			Form last = null;
-			Timer timer = new Timer() { Interval = 50 };
+			Form current = null;
+			DialogResult result = DialogResult.None;
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 50 };
 			timer.Tick += (s, e) =>
 			{
-				Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x != last && x.Visible);
-				if (f == null) return;
-				last = f;
-				DialogResult r = queue.Dequeue()(f);
-				if (queue.Count == 0) timer.Dispose();
-				bool file = f.GetType().Name == "DialogForm" && r == DialogResult.OK;
-				bool ours = !f.GetType().FullName.StartsWith("System.");
-				Button b = All(f).OfType<Button>().FirstOrDefault(x => file ? x.Text == "Save" || x.Text == "Open" : ours && x.DialogResult == r);
-				if (b != null) b.PerformClick();
-				else f.DialogResult = r;
+				if (current == null || !current.Visible)
+				{
+					current = queue.Count == 0 ? null : Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && x != current);
+					if (current == null)
+					{
+						if (queue.Count == 0) timer.Dispose();
+						return;
+					}
+					result = queue.Dequeue()(current);
+				}
+				bool file = current.GetType().Name == "DialogForm" && result == DialogResult.OK;
+				bool ours = !current.GetType().FullName.StartsWith("System.");
+				Button b = All(current).OfType<Button>().FirstOrDefault(x => file ? x.Text == "Save" || x.Text == "Open" : ours && x.DialogResult == result);
+				object thumbnails = file ? ThumbnailLock(current) : null;
+				if (thumbnails != null && !Monitor.TryEnter(thumbnails)) return;
+				try
+				{
+					if (b != null) b.PerformClick();
+					else current.DialogResult = result;
+				}
+				finally
+				{
+					if (thumbnails != null) Monitor.Exit(thumbnails);
+				}
 			};
 			timer.Start();
+		}
+
+		/// <summary>
+		/// The lock of the thread that makes a Mono file dialog's thumbnails. That thread waits for the dialog
+		/// while it holds the lock, and closing the dialog waits for the lock, so a file dialog is answered
+		/// only while the lock is free, and holding it.
+		/// </summary>
+		static object ThumbnailLock(Form dialog)
+		{
+			const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+			Control view = All(dialog).First(c => c.GetType().Name == "MWFFileView");
+			object creator = view.GetType().GetField("thumbCreator", flags).GetValue(view);
+			return creator == null ? null : creator.GetType().GetField("lockobject", flags).GetValue(creator);
 		}
 
 		protected static Func<Form, DialogResult> Reply(DialogResult r)

@@ -6,18 +6,18 @@ using System.Windows.Forms;
 namespace PartsComposition.CustomUI
 {
 	/// <summary>
-	/// パーツの当たり判定のリストをその場で編集するダイアログ。
+	/// A dialog that edits a part's list of hit rectangles in place.
 	/// </summary>
 	public partial class FormHitRectEditor : Form
 	{
 		Parts _part;
 
 		/// <summary>
-		/// 編集されたリスト（渡されたリストそのもの）。
+		/// The edited list: the list that was passed in.
 		/// </summary>
 		public List<HitRect> ReturnValue { get; private set; }
 		/// <summary>
-		/// 開いたときのリストの複製。キャンセル時に呼び出し側が書き戻す。
+		/// A copy of the list taken when the dialog opened, put back by the caller on Cancel.
 		/// </summary>
 		public List<HitRect> BackupValue { get; private set; }
 

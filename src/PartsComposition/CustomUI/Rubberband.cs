@@ -4,7 +4,7 @@ using System.Drawing;
 namespace PartsComposition.CustomUI
 {
 	/// <summary>
-	/// アンカーと、ドラッグで動く対角の角からなる矩形。
+	/// A rectangle between an anchor and the dragged corner across from it.
 	/// </summary>
 	public class Rubberband
 	{
@@ -23,7 +23,7 @@ namespace PartsComposition.CustomUI
 		}
 
 		/// <summary>
-		/// アンカーの対角の角を p に合わせる。どの向きにドラッグしても大きさは負にならない。
+		/// Moves the corner across from the anchor to p. The size stays non-negative whichever way it is dragged.
 		/// </summary>
 		public void ResizeSW(Point p)
 		{

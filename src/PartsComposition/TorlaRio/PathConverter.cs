@@ -7,7 +7,7 @@ namespace TorlaRio
 	public static class PathConverter
 	{
 		/// <summary>
-		/// basePath のフォルダから見た path の相対パスを返す。ルートが異なるときは path をそのまま返す。
+		/// The path of path relative to the folder basePath. Where their roots differ, path is returned as it is.
 		/// </summary>
 		public static string AbsolutePathToRelativePath(string path, string basePath)
 		{
@@ -25,7 +25,7 @@ namespace TorlaRio
 		}
 
 		/// <summary>
-		/// 2点間の距離（ピクセル）。
+		/// The distance between two points in pixels.
 		/// </summary>
 		public static double DistanceFrom(this Point p, Point other)
 		{
