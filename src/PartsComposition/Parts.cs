@@ -20,6 +20,9 @@ namespace PartsComposition
 		Point _tempLocation;
 		bool _selected;
 
+		/// <summary>
+		/// An empty part, filled in when a .apc file is read.
+		/// </summary>
 		public Parts()
 		{
 			Visible = true;
