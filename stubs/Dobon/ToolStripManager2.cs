@@ -36,7 +36,7 @@ namespace Dobon
 			}
 		}
 
-		static IEnumerable<ToolStrip> PanelToolStrips(Form form)
+		static List<ToolStrip> PanelToolStrips(Form form)
 		{
 			return AllControls(form).OfType<ToolStrip>().Where(ts => ts.Parent is ToolStripPanel).ToList();
 		}
@@ -54,7 +54,7 @@ namespace Dobon
 		public static void LoadSettings(Form form)
 		{
 			List<ToolStripPanel> panels = AllControls(form).OfType<ToolStripPanel>().ToList();
-			List<ToolStrip> strips = PanelToolStrips(form).ToList();
+			List<ToolStrip> strips = PanelToolStrips(form);
 			foreach (string[] f in new ToolStripSettings().Layout.Split('\n').Select(l => l.Split('\t')).Where(f => f.Length == 5))
 			{
 				ToolStrip ts = strips.FirstOrDefault(t => form.Name + "." + t.Name == f[0]);
