@@ -49,8 +49,7 @@ namespace PictureAssembler
 		/// <summary>
 		/// Offscreen image of the checker background plus all parts. Paint blits it and then draws
 		/// overlays (grid, selection, rubberbands), so overlays can be redrawn without re-rendering
-		/// the parts. It is 24bpp because it always has an opaque background; export uses a
-		/// separate 32bpp bitmap.
+		/// the parts. Export uses a separate bitmap without the background.
 		/// </summary>
 		Image _cache = null;
 		string _bootfilename = "";
@@ -88,7 +87,7 @@ namespace PictureAssembler
 			toolStripContainer1.RightToolStripPanel.Name = "tsc1_right";
 			// The cache starts at the designer size of the picture box. It is replaced by
 			// pbComposition_SizeChanged whenever the composition size changes.
-			_cache = new Bitmap(pbComposition.Size.Width, pbComposition.Size.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+			_cache = new Bitmap(pbComposition.Size.Width, pbComposition.Size.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
 		}
 
@@ -510,20 +509,16 @@ namespace PictureAssembler
 
 		private void tvPictureStruct_BeforeSelect(object sender, TreeViewCancelEventArgs e)
 		{
-			// Clicking a new tree node clears the canvas selection and unhighlights the previously
-			// selected part. Groups have no part, so they are skipped.
+			// Clicking a new tree node clears the canvas selection and unhighlights every selected
+			// part.
 			if (_treeview_initiative)
 			{
 				targetParts.Clear();
-				if (tvPictureStruct.SelectedNode != null)
+				foreach (Parts p in compo.PartsList.Values)
 				{
-					TreeNode node = tvPictureStruct.SelectedNode;
-					if (!node.Tag.ToString().StartsWith("@"))
-					{
-						compo.PartsList[node.Name].SetSelectState(false);
-					}
-					pbComposition.Refresh();
+					p.SetSelectState(false);
 				}
+				pbComposition.Refresh();
 			}
 		}
 
@@ -907,12 +902,13 @@ namespace PictureAssembler
 				SelectParts(p);
 				tvPictureStruct.SelectedNode = newnode;
 
-				pbComposition.Refresh();
+				UpdateCache();
 				SyncTargetPartsListWithPartsList();
 				MarkAsModified();
 			}
 			this.state = 0;
 			this._rubberband.Clear();
+			pbComposition.Refresh();
 		}
 
 		private void SelectParts(Parts pt)
@@ -940,6 +936,7 @@ namespace PictureAssembler
 						foreach (var p in targetParts.Distinct().Where(p => !p.PositionLocked))
 							p.ApplyTempLocation();
 						UpdateCache();
+						MarkAsModified();
 						break;
 					case 10:  // ラバーバンド領域選択
 						// Parts picked by the rubberband are appended. Without Shift the list was
@@ -1130,6 +1127,7 @@ namespace PictureAssembler
 			{
 				compo.Size = new Size(form1.returnedWidth, form1.returnedHeight);
 				pbComposition.Size = compo.Size;
+				MarkAsModified();
 			}
 		}
 
@@ -1146,7 +1144,9 @@ namespace PictureAssembler
 				 "削除", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) return;
 
 			DeletePartsInNode(tvPictureStruct.SelectedNode);
+			_treeview_initiative = false;
 			tvPictureStruct.SelectedNode.Remove();
+			_treeview_initiative = true;
 			MarkAsModified();
 
 			SyncTargetPartsListWithPartsList();
@@ -1202,6 +1202,8 @@ namespace PictureAssembler
 				{
 					e.Node.Name = e.Label;
 					e.Node.Tag = "@" + e.Label;
+					e.Node.Text = e.Label;
+					compo.UpdateAllLuaName();
 				}
 				else
 				{
@@ -1564,6 +1566,7 @@ namespace PictureAssembler
 				newnode.Nodes.Add(p.ReferenceNode);
 			}
 			_treeview_initiative = true;
+			compo.UpdateAllLuaName();
 			MarkAsModified();
 
 			newnode.Expand();
@@ -1594,7 +1597,7 @@ namespace PictureAssembler
 
 		private void tsmCopyHitRects_Click(object sender, EventArgs e)
 		{
-			copyBuffer = new List<PartsComposition.HitRect>(targetParts[0].HitAreas);
+			copyBuffer = CopyFrom(targetParts[0].HitAreas);
 		}
 
 		private void tsmPasteHitRects_Click(object sender, EventArgs e)
@@ -1613,12 +1616,16 @@ namespace PictureAssembler
 							continue;
 						case DialogResult.Yes:
 							p.HitAreas = CopyFrom(copyBuffer);
+							MarkAsModified();
+							pbComposition.Refresh();
 							continue;
 						case DialogResult.Cancel:
 							return;
 					}
 				}
 				p.HitAreas = CopyFrom(copyBuffer);
+				MarkAsModified();
+				pbComposition.Refresh();
 			}
 		}
 
@@ -1645,8 +1652,7 @@ namespace PictureAssembler
 
 		private void tsmExit_Click(object sender, EventArgs e)
 		{
-			if (ConfirmDiscardChanges())
-				Application.Exit();
+			Close();
 		}
 
 		private void UpdateToolBarsEnabled()
@@ -1761,7 +1767,9 @@ namespace PictureAssembler
 				compo.SnapshotParts(targetPt);
 				//Take snapshot but No need to update Reference Node
 			}
+			UpdateCache();
 			pbComposition.Refresh();
+			MarkAsModified();
 		}
 
 		private void tvPictureStruct_Enter(object sender, EventArgs e)
@@ -1841,6 +1849,7 @@ namespace PictureAssembler
 						p.Y += dy;
 						compo.SnapshotParts(p);
 					}
+					MarkAsModified();
 				}
 				UpdateCache();
 				pbComposition.Refresh();
@@ -1921,7 +1930,7 @@ namespace PictureAssembler
 				mrb.Insert(p, MaxRectsBinPack.FreeRectChoiceHeuristic.RectBestAreaFit);
 			mrb.Apply();
 			UpdateCache();
-			UpdateTitleBar();
+			MarkAsModified();
 			pbComposition.Refresh();
 
 			SyncPropertyViewWithTargetPartsList();
@@ -1938,6 +1947,7 @@ namespace PictureAssembler
 			}
 			UpdateCache();
 			pbComposition.Refresh();
+			MarkAsModified();
 		}
 
 		private void tbSelectedItemFullPath_Enter(object sender, EventArgs e)

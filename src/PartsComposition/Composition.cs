@@ -148,7 +148,7 @@ namespace PartsComposition
 		{
 			Composition c = new Composition()
 			{
-				FileName = ce.FileName,
+				FileName = Path.GetFullPath(ce.FileName),
 				Size = ce.Size,
 				BaseGraphicName = ce.BaseGraphicName,
 				ExportGfxPath = ce.ExportGfxPath,

@@ -52,6 +52,7 @@ namespace PartsComposition
 			OriginalSize = size;
 		}
 
+		[Browsable(false)]
 		public string Name { get; set; }
 		public string FileName { get; set; }
 		[Browsable(false)]
