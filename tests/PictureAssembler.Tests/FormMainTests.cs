@@ -185,6 +185,8 @@ namespace PictureAssembler.Tests
 			}
 			Drag(60, 60, new Point(7, 7));
 			AssertSelected("b", "c");
+			Tree.SelectedNode = Root;
+			AssertSelected();
 		}
 
 		[Test]
@@ -276,6 +278,10 @@ namespace PictureAssembler.Tests
 			Tree.SelectedNode = Root;
 			Click("tsbDeleteNode");
 			Assert.AreEqual(1, Tree.Nodes.Count, "the root stays");
+			Tree.SelectedNode = Part("a").ReferenceNode;
+			Answer(Reply(DialogResult.Yes));
+			Click("tsbDeleteNode");
+			CollectionAssert.AreEqual(new[] { "b" }, group.Nodes.Cast<TreeNode>().Select(n => n.Text));
 			Tree.SelectedNode = group;
 			Answer(Reply(DialogResult.Yes));
 			Click("tsbDeleteNode");
@@ -294,8 +300,15 @@ namespace PictureAssembler.Tests
 			folder.EndEdit(false);
 			Assert.AreEqual("@run", folder.Tag);
 			ClickAt(1, 1);
-			TreeNode walk = MakeGroup("walk");
+			Click("tsmMakeGroup");
+			TreeNode walk = Root.Nodes.Cast<TreeNode>().First(n => n.Text == "new_group");
+			walk.EndEdit(true);
+			Assert.AreEqual("G.new_group.a", Part("a").ReferenceNode.Tag);
+			walk.BeginEdit();
+			Get<TextBox>(Tree, "edit_text_box").Text = "walk";
+			walk.EndEdit(false);
 			Assert.AreEqual("@walk", walk.Tag);
+			Assert.AreEqual("G.walk.a", Part("a").LuaName);
 			Tree.SelectedNode = Part("a").ReferenceNode;
 			Part("a").ReferenceNode.BeginEdit();
 			Get<TextBox>(Tree, "edit_text_box").Text = "stand";
@@ -345,6 +358,7 @@ namespace PictureAssembler.Tests
 			Part("a").HitAreas.Add(new HitRect() { X = 1, Y = 2, Width = 3, Height = 4 });
 			ClickAt(1, 1);
 			Click("tsmCopyHitRects");
+			Part("a").HitAreas[0].X = 9;
 			ClickAt(9, 9);
 			Click("tsmPasteHitRects");
 			HitRect h = Part("b").HitAreas.Single();
@@ -430,6 +444,7 @@ namespace PictureAssembler.Tests
 			Assert.AreEqual(new Size(300, 200), Canvas.Size);
 			Answer(f => { Find<NumericUpDown>(f, "nudGridWidth").Value = 8; Find<NumericUpDown>(f, "nudGridHeight").Value = 4; return DialogResult.OK; });
 			Click("tsmPreference");
+			Settings.Reload();
 			Assert.AreEqual(new Size(8, 4), Settings["GridSize"]);
 		}
 
@@ -481,12 +496,15 @@ namespace PictureAssembler.Tests
 			Assert.AreEqual("G.walk.a", Part("a").ReferenceNode.Tag);
 			Assert.AreEqual(3, Part("c").ReferenceNode.ImageIndex);
 			Environment.CurrentDirectory = Path.GetTempPath();
-			using (FormMain started = new FormMain(file))
+			using (FormMain started = new FormMain(Path.Combine(Path.GetFileName(Dir), "x.apc")))
 			{
 				started.Show();
 				Composition c = Get<Composition>(started, "compo");
 				Assert.AreEqual(Dir, Environment.CurrentDirectory);
 				Assert.AreEqual("G.walk.a", c.PartsList.Values.First(p => p.Name == "a").ReferenceNode.Tag);
+				File.Delete(file);
+				Get<ToolStripItem>(started, "tsmSave").PerformClick();
+				Assert.IsTrue(File.Exists(file));
 			}
 		}
 
@@ -523,12 +541,17 @@ namespace PictureAssembler.Tests
 		public void ClosingAsksAboutUnsavedChanges()
 		{
 			DropThree();
+			Compo.Modified = false;
+			ClickAt(1, 1);
+			Drag(1, 1, new Point(20, 20), new Point(21, 21));
 			Answer(Reply(DialogResult.Cancel));
 			form.Close();
 			Assert.IsFalse(form.IsDisposed);
 			form.Size = new Size(600, 500);
-			Answer(Reply(DialogResult.No));
-			form.Close();
+			int asks = 0;
+			using (Answer(f => { asks++; return DialogResult.No; }, f => { asks++; return DialogResult.Cancel; }))
+				Click("tsmExit");
+			Assert.AreEqual(1, asks, "File > exit asks once");
 			Assert.IsTrue(form.IsDisposed);
 			Assert.AreEqual(new Size(600, 500), Settings["WindowSize"]);
 		}

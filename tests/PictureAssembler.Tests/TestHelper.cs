@@ -74,9 +74,10 @@ namespace PictureAssembler.Tests
 		/// Answers the next modal windows in turn, from a timer that runs inside their message loops. Each step
 		/// may fill the window in and gives the answer: in the program's own dialogs the button with that
 		/// DialogResult is clicked, in a file dialog Save or Open, else the window's DialogResult is set. A window
-		/// still open at the next tick (a file dialog not yet filled in) is answered again.
+		/// still open at the next tick (a file dialog not yet filled in) is answered again. Disposing the timer
+		/// returned drops the steps left.
 		/// </summary>
-		protected static void Answer(params Func<Form, DialogResult>[] steps)
+		protected static System.Windows.Forms.Timer Answer(params Func<Form, DialogResult>[] steps)
 		{
 			Queue<Func<Form, DialogResult>> queue = new Queue<Func<Form, DialogResult>>(steps);
 			Form current = null;
@@ -110,6 +111,7 @@ namespace PictureAssembler.Tests
 				}
 			};
 			timer.Start();
+			return timer;
 		}
 
 		/// <summary>
