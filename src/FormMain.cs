@@ -1615,10 +1615,7 @@ namespace PictureAssembler
 						case DialogResult.No:
 							continue;
 						case DialogResult.Yes:
-							p.HitAreas = CopyFrom(copyBuffer);
-							MarkAsModified();
-							pbComposition.Refresh();
-							continue;
+							break;
 						case DialogResult.Cancel:
 							return;
 					}
