@@ -214,9 +214,13 @@ namespace PictureAssembler
 			Graphics g = Graphics.FromImage(_cache);
 			// The background texture tiles only over the composition area. Anything beyond it
 			// keeps whatever was drawn into the cache before.
-			Brush brush = new TextureBrush(Resource1.background);
+			Image background = Resource1.background;
+			Brush brush = new TextureBrush(background);
 			g.FillRectangle(brush, new Rectangle(new Point(0, 0), compo.Size));
 			compo.DrawTo(g, true);
+			brush.Dispose();
+			background.Dispose();
+			g.Dispose();
 		}
 
 		private void pbComposition_Paint(object sender, PaintEventArgs e)
@@ -244,6 +248,7 @@ namespace PictureAssembler
 				{
 					e.Graphics.DrawLine(gridpen, e.ClipRectangle.X, y, e.ClipRectangle.Right, y);
 				}
+				gridpen.Dispose();
 			}
 
 			if (compo == null) return;
@@ -264,6 +269,7 @@ namespace PictureAssembler
 				// The four corners are built from anchor and end point, so the outline is correct
 				// whichever direction the user drags.
 				e.Graphics.DrawLines(pen, new Point[] { anchorpoint, new Point(endpoint.X, anchorpoint.Y), endpoint, new Point(anchorpoint.X, endpoint.Y), anchorpoint });
+				pen.Dispose();
 			}
 
 			if (state == 11)
@@ -274,6 +280,7 @@ namespace PictureAssembler
 				// pixels that will be cut.
 				pen.Alignment = PenAlignment.Inset;
 				e.Graphics.DrawRectangle(pen, this._rubberband.Rectangle);
+				pen.Dispose();
 			}
 		}
 
@@ -294,9 +301,8 @@ namespace PictureAssembler
 		/// </summary>
 		private void timer_Tick(object sender, EventArgs e)
 		{
-			// The point is taken relative to the form, while GetNodeAt and the edge test are
-			// relative to the tree.
-			Point p = this.PointToClient(Control.MousePosition);
+			// The point is taken relative to the tree, as GetNodeAt and the edge test are.
+			Point p = tvPictureStruct.PointToClient(Control.MousePosition);
 			TreeNode selectedNode = tvPictureStruct.GetNodeAt(p);
 			if (selectedNode == null) return;
 
@@ -426,6 +432,7 @@ namespace PictureAssembler
 								tvPictureStruct.Font,
 								new System.Drawing.SolidBrush(tvPictureStruct.ForeColor),
 								tvPictureStruct.Indent, 1);
+			graphics.Dispose();
 			imageListDrag.Images.Add(bitmap);
 
 			Point p = tvPictureStruct.PointToClient(Control.MousePosition);
@@ -436,9 +443,10 @@ namespace PictureAssembler
 			// カーソル位置にDrag&Dropのとき表示するイメージを追加する
 			DragHelper.ImageList_BeginDrag(this.imageListDrag.Handle, 0, dragX, dragY);
 			// Drag&Dropを開始する
-			DragDropEffects dde = tvPictureStruct.DoDragDrop(bitmap,	DragDropEffects.Move);
+			tvPictureStruct.DoDragDrop(bitmap,	DragDropEffects.Move);
 			// Drag&Dropが終わったとき、ImageListのドラッグを終了する
-			if (dde == DragDropEffects.Move) DragHelper.ImageList_EndDrag();
+			DragHelper.ImageList_EndDrag();
+			bitmap.Dispose();
 
 		}
 
@@ -1014,7 +1022,9 @@ namespace PictureAssembler
 			Graphics graphics = Graphics.FromImage(bmp);
 			graphics.Clear(Color.FromArgb(0, 0, 0, 0));
 			compo.DrawTo(graphics, false);
+			graphics.Dispose();
 			bmp.Save(sfdExportToPNG.FileName);
+			bmp.Dispose();
 			compo.ExportFileName = sfdExportToPNG.FileName;
 
 			if (form1.LuaExportEnabled)
@@ -1034,9 +1044,10 @@ namespace PictureAssembler
 
 				// The script is written next to the PNG as "<png>.import.lua" in Shift-JIS, so
 				// Japanese node names reach the engine in that encoding.
-				StreamWriter sw = new StreamWriter(sfdExportToPNG.FileName + ".import.lua", false, Encoding.GetEncoding("shift-jis"));
-				sw.Write(le.ToString());
-				sw.Close();
+				using (StreamWriter sw = new StreamWriter(sfdExportToPNG.FileName + ".import.lua", false, Encoding.GetEncoding("shift-jis")))
+				{
+					sw.Write(le.ToString());
+				}
 			}
 		}
 
@@ -1315,7 +1326,9 @@ namespace PictureAssembler
 		{
 			// The old cache is scaled into a bitmap of the new size and then fully redrawn, so
 			// only the size is kept.
+			Image old = _cache;
 			_cache = new Bitmap(_cache, pbComposition.Size);
+			old.Dispose();
 			UpdateCache();
 		}
 

@@ -320,6 +320,12 @@ namespace PictureAssembler.Tests
 			Call(Tree, "OnDragDrop", new DragEventArgs(null, 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
 			Assert.AreSame(folder, Part("b").ReferenceNode.Parent);
 			Assert.AreEqual("G.run.b", Part("b").ReferenceNode.Tag);
+			form.Height -= Tree.Height - 40;
+			Tree.TopNode = folder;
+			r = Tree.TopNode.Bounds;
+			PointerTo(Tree.PointToScreen(new Point(r.X + 2, r.Y + r.Height / 2)));
+			Call(form, "timer_Tick", form, EventArgs.Empty);
+			Assert.AreSame(folder.PrevVisibleNode, Tree.TopNode, "a drag at the tree's top edge scrolls it up");
 			Click("tsbCollapseAll");
 			Assert.IsTrue(Root.IsExpanded);
 			Assert.IsFalse(walk.IsExpanded);
@@ -346,9 +352,12 @@ namespace PictureAssembler.Tests
 			DropThree();
 			Part("b").Size = new Size(4, 2);
 			Tree.SelectedNode = Part("a").ReferenceNode;
+			Compo.Modified = false;
 			Click("tsmAlignToRight");
 			Assert.AreEqual(new Rectangle(8, 0, 8, 8), new Rectangle(Part("b").Location, Part("b").Size));
 			Assert.AreEqual(new Point(16, 0), Part("c").Location);
+			Assert.AreEqual(Color.Blue.ToArgb(), Get<Bitmap>(form, "_cache").GetPixel(17, 1).ToArgb(), "the canvas shows c moved");
+			Assert.IsTrue(Compo.Modified);
 		}
 
 		[Test]
@@ -360,7 +369,9 @@ namespace PictureAssembler.Tests
 			Click("tsmCopyHitRects");
 			Part("a").HitAreas[0].X = 9;
 			ClickAt(9, 9);
+			Compo.Modified = false;
 			Click("tsmPasteHitRects");
+			Assert.IsTrue(Compo.Modified);
 			HitRect h = Part("b").HitAreas.Single();
 			Assert.AreNotSame(Part("a").HitAreas[0], h);
 			Assert.AreEqual(new[] { 1, 2, 3, 4 }, new[] { h.X, h.Y, h.Width, h.Height });

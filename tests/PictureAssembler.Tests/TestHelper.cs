@@ -162,6 +162,8 @@ namespace PictureAssembler.Tests
 		static extern int XSync(IntPtr display, bool discard);
 		[DllImport("libXtst.so.6")]
 		static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool isPress, IntPtr delay);
+		[DllImport("libXtst.so.6")]
+		static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, IntPtr delay);
 
 		/// <summary>
 		/// Presses or releases the left Shift key in the X server, as a person would.
@@ -170,6 +172,16 @@ namespace PictureAssembler.Tests
 		{
 			if (display == IntPtr.Zero) display = XOpenDisplay(IntPtr.Zero);
 			XTestFakeKeyEvent(display, XKeysymToKeycode(display, (IntPtr)0xffe1), down, IntPtr.Zero);
+			XSync(display, false);
+		}
+
+		/// <summary>
+		/// Moves the mouse pointer to a point on the screen in the X server, as a person would.
+		/// </summary>
+		protected static void PointerTo(Point screen)
+		{
+			if (display == IntPtr.Zero) display = XOpenDisplay(IntPtr.Zero);
+			XTestFakeMotionEvent(display, -1, screen.X, screen.Y, IntPtr.Zero);
 			XSync(display, false);
 		}
 	}
