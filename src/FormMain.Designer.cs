@@ -1011,7 +1011,7 @@ namespace PictureAssembler
 			this.Text = "AIMS Picture Assembler";
 			this.WindowState = global::PictureAssembler.Properties.Settings.Default.WindowState;
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMain_FormClosing);
-			this.Load += new System.EventHandler(this.Form1_Load);
+			this.Load += new System.EventHandler(this.FormMain_Load);
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormMain_KeyDown);
 			this.tsMain.ResumeLayout(false);
 			this.tsMain.PerformLayout();

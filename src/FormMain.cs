@@ -107,7 +107,7 @@ namespace PictureAssembler
 
 		#endregion
 
-		private void Form1_Load(object sender, EventArgs e)
+		private void FormMain_Load(object sender, EventArgs e)
 		{
 			// Settings.Default.Upgrade pulls user settings from the previous build's store. The
 			// flag makes this run only once per build.
