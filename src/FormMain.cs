@@ -603,7 +603,7 @@ namespace PictureAssembler
 		/// → -16. It is used for a new rectangle's anchor so the rectangle starts on the cell the
 		/// press was in.
 		/// </summary>
-		private Point AlignToGrid2(Point src)
+		private Point AlignDownToGrid(Point src)
 		{
 			if (Settings.Default.GridEnabled == CheckState.Checked)
 			{
@@ -777,7 +777,7 @@ namespace PictureAssembler
 						state = 11;  //ラバーバンド矩形移動中じゃあ むしろ移動じゃないlast;
 						// The anchor is floored and the moving corner rounded, so the rectangle
 						// covers whole grid cells from where the press started.
-						anchorpoint = AlignToGrid2(anchorpoint);
+						anchorpoint = AlignDownToGrid(anchorpoint);
 						loc = AlignToGrid(loc);
 						_rubberband.Setup(anchorpoint, Size.Empty);
 						_rubberband.ResizeSW(loc);
