@@ -57,12 +57,12 @@ namespace PictureAssembler
 		/// Hit rectangles copied by "copy hit rects". They are deep-copied again on every paste so
 		/// that no two parts share HitRect instances.
 		/// </summary>
-		List<PartsComposition.HitRect> copyBuffer = new List<PartsComposition.HitRect>();
+		List<HitRect> copyBuffer = new List<HitRect>();
 		/// <summary>
 		/// Current selection. It is kept in step with each part's own select flag by the Sync*
 		/// methods; code that changes one side must resync the other.
 		/// </summary>
-		List<PartsComposition.Parts> targetParts = new List<Parts>();
+		List<Parts> targetParts = new List<Parts>();
 
 		Point anchorpoint;
 		Point endpoint;
@@ -430,7 +430,7 @@ namespace PictureAssembler
 			graphics.DrawImage(imageListTreeView.Images[_dragNode.ImageIndex], 0, 0);
 			graphics.DrawString(_dragNode.Text,
 								tvPictureStruct.Font,
-								new System.Drawing.SolidBrush(tvPictureStruct.ForeColor),
+								new SolidBrush(tvPictureStruct.ForeColor),
 								tvPictureStruct.Indent, 1);
 			graphics.Dispose();
 			imageListDrag.Images.Add(bitmap);
@@ -722,7 +722,7 @@ namespace PictureAssembler
 			_treeview_initiative = true;
 		}
 
-		private void SelectTreeViewItemByParts(PartsComposition.Parts pt)
+		private void SelectTreeViewItemByParts(Parts pt)
 		{
 			tvPictureStruct.SelectedNode = pt.ReferenceNode;
 		}
@@ -1639,12 +1639,12 @@ namespace PictureAssembler
 			}
 		}
 
-		private List<PartsComposition.HitRect> CopyFrom(List<PartsComposition.HitRect> source)
+		private List<HitRect> CopyFrom(List<HitRect> source)
 		{
-			List<PartsComposition.HitRect> hrs = new List<PartsComposition.HitRect>();
-			foreach (PartsComposition.HitRect h in source)
+			List<HitRect> hrs = new List<HitRect>();
+			foreach (HitRect h in source)
 			{
-				hrs.Add(new PartsComposition.HitRect(h));
+				hrs.Add(new HitRect(h));
 			}
 			return hrs;
 		}
