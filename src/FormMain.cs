@@ -381,8 +381,7 @@ namespace PictureAssembler
 
 		private void tvPictureStruct_DragOver(object sender, DragEventArgs e)
 		{
-			Point p = Control.MousePosition;
-			DragHelper.ImageList_DragMove(p.X, Cursor.Position.Y);
+			DragHelper.ImageList_DragMove(Control.MousePosition.X, Cursor.Position.Y);
 
 			// 移動先のノードを取得する
 			TreeNode dropNode = tvPictureStruct.GetNodeAt(tvPictureStruct.PointToClient(new Point(e.X, e.Y)));
@@ -1132,8 +1131,7 @@ namespace PictureAssembler
 
 		private void tsmChangeCompositionSize_Click(object sender, EventArgs e)
 		{
-			FormNewCompositon form1;
-			form1 = new FormNewCompositon(compo.Size.Width, compo.Size.Height, true);
+			FormNewCompositon form1 = new FormNewCompositon(compo.Size.Width, compo.Size.Height, true);
 			if (form1.ShowDialog() == DialogResult.OK)
 			{
 				compo.Size = new Size(form1.returnedWidth, form1.returnedHeight);

@@ -490,7 +490,7 @@ namespace PictureAssembler.Tests
 		{
 			DropThree();
 			ClickAt(1, 1);
-			TreeNode walk = MakeGroup("walk");
+			MakeGroup("walk");
 			ClickAt(17, 17);
 			Click("tsmLockSelected");
 			string file = Path.Combine(Dir, "x.apc");
